@@ -8,18 +8,19 @@ using NLog.Config;
 using NLog.Targets;
 using NLog;
 using Campaign;
-using CampaignServerControl;
 
 [CompilationMapping(SourceConstructFlags.Module)]
 public static class Program
 {
     [Serializable]
+    [CompilationMapping(SourceConstructFlags.RecordType)]
     public sealed class Options : IEquatable<Options>, IStructuralEquatable, IComparable<Options>, IComparable, IStructuralComparable
     {
         internal string configFile;
 
         internal bool doReset;
 
+        [CompilationMapping(SourceConstructFlags.Field, 0)]
         public string ConfigFile
         {
             get
@@ -28,6 +29,7 @@ public static class Program
             }
         }
 
+        [CompilationMapping(SourceConstructFlags.Field, 1)]
         public bool DoReset
         {
             get
@@ -264,5 +266,21 @@ public static class Program
             }
             return true;
         }
+    }
+
+    [EntryPoint]
+    public static int Main(string[] argv)
+    {
+        if (ArrayModule.Exists<string>(new HelpArgumentMatcher(), argv))
+        {
+            Console.WriteLine("Usage: part [-r|--reset] [config file]");
+            Console.WriteLine("  config file   defaults to config.yaml");
+            Console.WriteLine("  -r, --reset   set the reset flag");
+            Console.WriteLine("  -h, --help, /?  show this text");
+            return 0;
+        }
+        Options options = Options.Create(argv);
+        Console.WriteLine(options.ToString());
+        return 0;
     }
 }

@@ -1,5 +1,3 @@
-using McuLibrary.Console;
-using CampaignServerControl;
 using NLog;
 using NLog.Targets;
 using NLog.Config;

@@ -1,4 +1,3 @@
-using CampaignServerControl;
 using Microsoft.FSharp.Core;
 using NLog;
 using SturmovikMission.Blocks.Vehicles;
