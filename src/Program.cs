@@ -273,7 +273,7 @@ public static class Program
     {
         if (ArrayModule.Exists<string>(new HelpArgumentMatcher(), argv))
         {
-            Console.WriteLine("Usage: part [-r|--reset] [config file]");
+            Console.WriteLine("Usage: Campaign [-r|--reset] [config file]");
             Console.WriteLine("  config file   defaults to config.yaml");
             Console.WriteLine("  -r, --reset   set the reset flag");
             Console.WriteLine("  -h, --help, /?  show this text");
