@@ -82,10 +82,10 @@ public class StaticStateTests
     [Fact]
     public void LibraryStateLoads()
     {
-        Assert.Equal(12, l.ac.PlaneSet.germanFighterTypes.Length);
-        Assert.Equal(13, l.ac.PlaneSet.russianFighterTypes.Length);
-        Assert.DoesNotContain(null, l.ac.PlaneSet.germanFighterTypes);
-        Assert.DoesNotContain(null, l.ac.PlaneSet.russianFighterTypes);
+        Assert.Equal(12, l.ac.PlaneSet.germanPlaneTypes.Length);
+        Assert.Equal(13, l.ac.PlaneSet.russianPlaneTypes.Length);
+        Assert.DoesNotContain(null, l.ac.PlaneSet.germanPlaneTypes);
+        Assert.DoesNotContain(null, l.ac.PlaneSet.russianPlaneTypes);
         Assert.Equal("l.ac.PlaneSet", l.ac.PlaneSet.log.Name);
         Assert.Equal("Campaign.LogWatching.WatchLogs", Campaign.LogWatching.WatchLogs.logger.Name);
     }

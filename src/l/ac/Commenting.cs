@@ -11,10 +11,10 @@ namespace l.ac
         /// <summary>
         /// GetCurrentClassLogger names this logger after the Commenting class.
         /// </summary>
-        internal static readonly Logger clr = LogManager.GetCurrentClassLogger();
+        internal static readonly Logger logger = LogManager.GetCurrentClassLogger();
         /// <summary>
         /// Shared mutable field without locking; concurrent updates need Interlocked.
         /// </summary>
-        internal static int cls = 0;
+        internal static int counter = 0;
     }
 }

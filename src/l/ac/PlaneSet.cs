@@ -9,10 +9,10 @@ namespace l.ac
         internal static readonly Logger log = LogManager.GetCurrentClassLogger();
         
         /// <summary>
-        /// Despite the name, this list also holds attacker, dive-bomber, bomber and transport
+        /// Besides fighters, this list also holds attacker, dive-bomber, bomber and transport
         /// types; order matters if entries are picked by index.
         /// </summary>
-        internal static readonly VehicleTypeData[] germanFighterTypes = {
+        internal static readonly VehicleTypeData[] germanPlaneTypes = {
             vehicles.GermanStaBf109,
             vehicles.GermanStaBf109Net,
             vehicles.GermanStaBf109Open,
@@ -31,7 +31,7 @@ namespace l.ac
         /// Thirteen entries against twelve for the other side, so one shared index cannot map to
         /// matching positions in both lists.
         /// </summary>
-        internal static readonly VehicleTypeData[] russianFighterTypes =
+        internal static readonly VehicleTypeData[] russianPlaneTypes =
         {
             vehicles.RussianStaI16,
             vehicles.RussianStaI16Net,

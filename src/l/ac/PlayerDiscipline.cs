@@ -9,7 +9,7 @@ namespace l.ac
         /// <summary>
         /// Logger is named after this class, PlayerDiscipline.
         /// </summary>
-        internal static readonly Logger IClogRedNet = LogManager.GetCurrentClassLogger();
+        internal static readonly Logger logger = LogManager.GetCurrentClassLogger();
         internal static int nPlayerLeftDuringKlaipeda = 0;
     }
 }
