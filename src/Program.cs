@@ -71,13 +71,11 @@ public static class Program
                     {
                         return num;
                     }
-                    bool x = doReset;
-                    bool y = obj.doReset;
-                    if (x.CompareTo(y) < 0)
+                    if (doReset.CompareTo(obj.doReset) < 0)
                     {
                         return -1;
                     }
-                    if (x.CompareTo(y) > 0)
+                    if (doReset.CompareTo(obj.doReset) > 0)
                     {
                         return 1;
                     }
@@ -117,13 +115,11 @@ public static class Program
                     {
                         return num;
                     }
-                    bool x = doReset;
-                    bool y = options.doReset;
-                    if (x.CompareTo(y) < 0)
+                    if (doReset.CompareTo(options.doReset) < 0)
                     {
                         return -1;
                     }
-                    if (x.CompareTo(y) > 0)
+                    if (doReset.CompareTo(options.doReset) > 0)
                     {
                         return 1;
                     }
@@ -150,18 +146,7 @@ public static class Program
                 // doReset is mixed in before configFile. Keep this order fixed so the same value
                 // always hashes the same.
                 num = -1640531527 + (doReset.GetHashCode() + ((num << 6) + (num >> 2)));
-                int num2 = -1640531527;
-                string obj = configFile;
-                int obj2;
-                if (obj != null)
-                {
-                    obj2 = obj.GetHashCode();
-                }
-                else
-                {
-                    obj2 = 0;
-                }
-                num = num2 + (obj2 + ((num << 6) + (num >> 2)));
+                num = -1640531527 + ((configFile != null ? configFile.GetHashCode() : 0) + ((num << 6) + (num >> 2)));
                 return num;
             }
             return 0;
@@ -279,8 +264,7 @@ public static class Program
             Console.WriteLine("  -h, --help, /?  show this text");
             return 0;
         }
-        Options options = Options.Create(argv);
-        Console.WriteLine(options.ToString());
+        Console.WriteLine(Options.Create(argv));
         return 0;
     }
 }
